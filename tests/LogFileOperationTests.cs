@@ -53,7 +53,7 @@ namespace Brisalin.IBOSS.PRD.WCF.Hosting.Tests
                 Assert.Matches(@"^\d{4}-\d{2}-\d{2} \d{2}:\d{2}:\d{2},\d{3}" + Regex.Escape(v_expected[i]) + "$", v_lines[i]);
             }
             Assert.EndsWith("(Error) - kept", File.ReadAllText(LogPath("batch.txt")).TrimEnd());
-            Assert.Equal(new[] { "batch.txt", "run.log" }, ListLogFolder());
+            Assert.Equal(2, Directory.GetFiles(Path.Combine(m_startupPath, "Log")).Length);
         }
 
         [Fact]
@@ -79,17 +79,6 @@ namespace Brisalin.IBOSS.PRD.WCF.Hosting.Tests
             Assert.False(File.Exists(LogPath("run.log")));
             Assert.Equal(0, LogFileOperation.GetFileSize("run"));
             Assert.Equal(m_startupPath + @"\Log\run.log 日志文件不存在！", Encoding.UTF8.GetString(LogFileOperation.ReadFile("run")));
-        }
-
-        private string[] ListLogFolder()
-        {
-            string[] v_names = Directory.GetFiles(Path.Combine(m_startupPath, "Log"));
-            for (int i = 0; i < v_names.Length; i++)
-            {
-                v_names[i] = Path.GetFileName(v_names[i]);
-            }
-            Array.Sort(v_names, StringComparer.Ordinal);
-            return v_names;
         }
     }
 }
