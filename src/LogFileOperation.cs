@@ -142,9 +142,9 @@ namespace Brisalin.IBOSS.PRD.WCF.Hosting
 
                     using (StreamWriter v_sw = new StreamWriter(v_filePath, false, Encoding.UTF8))
                     {
-                        foreach(string k in p_sql)
+                        foreach(string v_sql in p_sql)
                         {
-                            v_sw.WriteLine(k);
+                            v_sw.WriteLine(v_sql);
                         }
                         v_sw.Close();
                     }
